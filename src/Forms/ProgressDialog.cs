@@ -98,6 +98,15 @@ namespace TekScopeUtility.Forms
             }
         }
 
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            // Callers end the modal dialog with Hide(); under Mono that leaves the main form
+            // disabled, while ending it through DialogResult re-enables it as on Windows.
+            if (!this.Visible && this.Modal)
+                this.DialogResult = DialogResult.Cancel;
+            base.OnVisibleChanged(e);
+        }
+
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // Only raises the event; the dialog stays open, and with no subscribers a click does

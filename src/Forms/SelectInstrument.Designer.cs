@@ -72,7 +72,7 @@ namespace TekScopeUtility.Forms
             this.dgvVISAResourceList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvVISAResourceList.Size = new System.Drawing.Size(580, 324);
             this.dgvVISAResourceList.TabIndex = 1;
-            this.dgvVISAResourceList.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvVISAResourceList_CellContentDoubleClick);
+            this.dgvVISAResourceList.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvVISAResourceList_CellContentDoubleClick);
             this.dgvVISAResourceList.SelectionChanged += new System.EventHandler(this.dgvVISAResourceList_SelectionChanged);
             // 
             // VisaAddress

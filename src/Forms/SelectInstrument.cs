@@ -146,7 +146,7 @@ namespace TekScopeUtility.Forms
             try
             {
                 // Open a new session.
-                mb = GlobalResourceManager.Open(txtVISAResourceAddress.Text.Trim()) as IMessageBasedSession;
+                mb = txtVISAResourceAddress.Text.Trim().OpenVisaResource();
                 Thread.Sleep(50);
 
                 // Clear instrument or convert socket to serial and configure some initial settings and queries.

@@ -7,8 +7,6 @@ using System.IO;
 using Tektronix.Oscilloscope;
 using Tektronix.Oscilloscope.Data;
 using TekScopeUtility.Support;
-using TekScopeUtility.Subsystems;
-using Telratec.LongRunningOperation;
 using System.Runtime.CompilerServices;
 
 namespace TekScopeUtility.TabPanels {
