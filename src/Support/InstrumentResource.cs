@@ -36,31 +36,16 @@ namespace TekScopeUtility.Support
         /// </summary>
         public void SelectResource(string address)
         {
-            TekScopeIdentification id = new TekScopeIdentification();
+            TekScopeIdentification id;
             TekScopeCapabilities capabilities;
 
+            // The driver's identity query accepts only a four-field Tektronix reply of a known
+            // series, as Select Instrument does.
             using (IMessageBasedSession session = openSession(address))
+            using (TekScopeDriver driver = TekScopeDriver.OpenSession(session, true))
             {
-                session.FormattedIO.WriteLine("*IDN?");
-                string reply = session.RawIO.ReadString().Trim();
-                string[] idParts = reply.Split(',');
-                if (idParts.Length != 4)
-                    throw new NotSupportedException(string.Format("The instrument at {0} is invalid or unsupported: its identification \"{1}\" does not have four fields.", address, reply));
-
-                id.Manufacturer = idParts[0];
-                id.Model = idParts[1];
-                id.SerialNumber = idParts[2];
-                id.FirmwareRevision = idParts[3];
-                id.SoftwareRevision = idParts[3];
-                id.Series = TekScopeDriverSupport.GetModelSeries(id.Model);
-
-                if (id.Manufacturer.ToLower() != "tektronix" || id.Series == TekScopeSeries.Unknown)
-                    throw new NotSupportedException(string.Format("The instrument at {0} ({1} {2}) is not a supported Tektronix oscilloscope.", address, id.Manufacturer, id.Model));
-
-                using (TekScopeDriver driver = TekScopeDriver.OpenSession(session, true))
-                {
-                    capabilities = driver.Capabilities;
-                }
+                id = driver.Identification;
+                capabilities = driver.Capabilities;
             }
 
             SelectResource(address, id, capabilities);
