@@ -90,14 +90,15 @@ namespace TekScopeUtility.Forms
             }
             catch (NativeVisaException ex)
             {
-                // For this error code the list is emptied and the bar hidden. Refresh stays
-                // disabled here because only RunWorkerCompleted enables it. Any other
-                // NativeVisaException is swallowed without a message.
+                // For this error code the list is emptied and the bar hidden, and Refresh is enabled
+                // so that a later scan can find the instrument. Any other NativeVisaException is
+                // swallowed without a message.
                 if (ex.ErrorCode == -1073807343)
                 {
                     dgvVISAResourceList.Rows.Clear();
                     txtVISAResourceAddress.Text = "";
                     progressBar.Visible = false;
+                    cmdRefresh.Enabled = true;
                 }
             }
             catch (Exception ex)
@@ -271,6 +272,7 @@ namespace TekScopeUtility.Forms
                 {
                     // No instruments found.
                     progressBar.Visible = false;
+                    cmdRefresh.Enabled = true;
                     return;
                 }
             }
