@@ -275,9 +275,11 @@ namespace TekScopeUtility.Forms
                     cmdRefresh.Enabled = true;
                     return;
                 }
+                // Any other search error leaves the list null: no rows are added, and the worker,
+                // which returns at once without a list, enables Refresh again.
             }
 
-            foreach (String visaResource in visaResourceList)
+            foreach (String visaResource in visaResourceList ?? Enumerable.Empty<String>())
             {
                 DataGridViewRow newrow = new DataGridViewRow();
                 newrow.CreateCells(dgvVISAResourceList, new object[] { visaResource, "", "", "", "" });

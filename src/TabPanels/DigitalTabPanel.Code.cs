@@ -177,6 +177,9 @@ namespace TekScopeUtility.TabPanels {
                 // A failure after the acquisition was stopped leaves it stopped, since the restart
                 // happens only in the completion callback.
                 this.TekScopeUtility.StandardExceptionHandler(ex);
+                // The cancel hook is removed here, as the completion callback would; the transfer
+                // handlers go with the driver that CloseResource disposes.
+                this.TekScopeUtility.LongOpProgressDialog.CancelClicked -= new EventHandler<EventArgs>(digital_longOpProgressDialog_CancelClicked);
                 InstRsrc.CloseResource();
             }
         }

@@ -424,6 +424,12 @@ namespace TekScopeUtility.TabPanels
             {
                 components.Dispose();
             }
+            // A session still connected is closed with the panel.
+            if (disposing && _consoleVi != null)
+            {
+                _consoleVi.Dispose();
+                _consoleVi = null;
+            }
             base.Dispose(disposing);
         }
 

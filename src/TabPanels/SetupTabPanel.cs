@@ -96,6 +96,10 @@ namespace TekScopeUtility.TabPanels
             {
                 TekScopeUtility.StandardExceptionHandler(ex);
                 Application.UseWaitCursor = false;
+                // The get handlers are removed here too, or the next Get or Send would also run
+                // them.
+                _backgroundWorker.DoWork -= new DoWorkEventHandler(_backgroundWorker_GetSetup_DoWork);
+                _backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(_backgroundWorker_GetSetup_WorkComplete);
                 // The resource is closed here only on a failure before the worker starts. On
                 // success the completion handler closes it.
                 InstRsrc.CloseResource();
@@ -202,6 +206,12 @@ namespace TekScopeUtility.TabPanels
             catch (Exception ex)
             {
                 TekScopeUtility.StandardExceptionHandler(ex);
+                // The send handlers and the cancel hook are removed, as the completion handler
+                // does, so the next Get or Send does not run them.
+                _backgroundWorker.DoWork -= new DoWorkEventHandler(_backgroundWorker_SendSetup_DoWork);
+                _backgroundWorker.ProgressChanged -= new ProgressChangedEventHandler(_backgroundWorker_SendSetup_ProgressChanged);
+                _backgroundWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(_backgroundWorker_SendSetup_WorkComplete);
+                TekScopeUtility.LongOpProgressDialog.CancelClicked -= new System.EventHandler<System.EventArgs>(LongOpProgressDialog_SendSetup_CancelClicked);
                 InstRsrc.CloseResource();
             }
         }
@@ -259,7 +269,10 @@ namespace TekScopeUtility.TabPanels
                 // Cancel is checked only after a line and its error query finish. A click during a
                 // write or during the reset wait takes effect after that line.
                 if (_backgroundWorker.CancellationPending)
+                {
+                    e.Cancel = true;
                     break;
+                }
             }
 
             // Turn headers off.
@@ -322,8 +335,14 @@ namespace TekScopeUtility.TabPanels
                 MessageBox.Show(sb.ToString(), @"Not All Settings Applied", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
-            // The status text depends on txtSetupListing.Text being non-null.
-            if (txtSetupListing.Text != null)
+            // A failure on the worker (a write, the reset wait or an error query) is shown, and a
+            // cancel is told apart from a complete send.
+            if (e.Error != null)
+            {
+                TekScopeUtility.StandardExceptionHandler(e.Error);
+                TekScopeUtility.StatusStripStatusMsg.Text = "Send Setup Error";
+            }
+            else if (!e.Cancelled)
             {
                 btnSendSetup.Enabled = true;
                 btnSaveSetup.Enabled = true;

@@ -107,10 +107,11 @@ namespace TekScopeUtility.TabPanels {
 
         private void TekScopeUtilityTabPanel_Load(object sender, EventArgs e)
         {
-            this.findMainFormReference();
-            // Instrument events are wired only at run time, not in the designer.
+            // The host form is looked up and instrument events are wired only at run time, not in
+            // the designer, whose host form is not a TekScopeUtilityForm.
             if (this.DesignMode != true)
             {
+                this.findMainFormReference();
                 InstRsrc.ResourceSelected += new EventHandler<EventArgs>(this.instRsrc_ResourceSelected);
             }
         }

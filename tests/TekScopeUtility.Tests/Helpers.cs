@@ -22,10 +22,10 @@ namespace TekScopeUtility.Tests
         private readonly SimulatedScope _scope;
         public readonly string Address;
 
-        public Sim(string model = "MDO3104")
+        public Sim(string model = "MDO3104", int port = 0)
         {
             _scope = new SimulatedScope(model);
-            Address = "TCPIP0::127.0.0.1::" + _scope.Start(0) + "::SOCKET";
+            Address = "TCPIP0::127.0.0.1::" + _scope.Start(port) + "::SOCKET";
         }
 
         public int Port => _scope.Port;

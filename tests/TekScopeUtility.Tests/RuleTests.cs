@@ -54,6 +54,7 @@ namespace TekScopeUtility.Tests
                     Ui.OnDialog = f => !(f is SelectInstrument) ? null : (Action)(() =>
                     {
                         rows = Ui.F<DataGridView>(f, "dgvVISAResourceList").Rows.Count;
+                        Ui.Click(f, "cmdRefresh");
                         refreshEnabled = Ui.F<Button>(f, "cmdRefresh").Enabled;
                         var box = Ui.F<TextBox>(f, "txtVISAResourceAddress");
                         box.Text = " " + sim.Address + " ";
@@ -189,7 +190,48 @@ namespace TekScopeUtility.Tests
                     Ui.OnDialog = f => f is ProgressDialog ? () => Ui.Click(f, "btnCancel") : (Action)null;
                     Ui.Click(panel, "btnSendSetup");
                     Assert.Equal("NORMAL;1", sim.Ask("TRIGGER:A:MODE?;:CH1:SCALE?"));
+                    Assert.Equal("Send Setup Canceled", Ui.Status(form, "StatusStripStatusMsg"));
                 });
+        }
+
+        [Fact]
+        public void Setup_LostConnectionDuringSendIsReported()
+        {
+            var sim = new Sim();
+            Ui.Run(form =>
+            {
+                Ui.Select(form, sim.Address, "tabSetup");
+                var panel = Ui.F<Control>(form, "setupTabPanel");
+                Ui.F<TextBox>(panel, "txtSetupListing").Text = "TRIGGER:A:MODE NORMAL;:ACQUIRE:STOPAFTER SEQUENCE;:*WAI\r\nCH1:SCALE 2";
+                Ui.OnDialog = f => f is ProgressDialog ? sim.Dispose : (Action)null;
+                Ui.Click(panel, "btnSendSetup");
+                Assert.Equal(new[] { "A fatal error occured while communicating with the instrument." }, Ui.Messages);
+                Assert.Equal("Send Setup Error", Ui.Status(form, "StatusStripStatusMsg"));
+            });
+        }
+
+        [Theory]
+        [InlineData("btnGetSetup", "btnSendSetup")]
+        [InlineData("btnSendSetup", "btnGetSetup")]
+        public void Setup_FailedOpenLeavesTheNextOperationAlone(string failed, string next)
+        {
+            var sim = new Sim();
+            Ui.Run(form =>
+            {
+                Ui.Select(form, sim.Address, "tabSetup");
+                var panel = Ui.F<Control>(form, "setupTabPanel");
+                var listing = Ui.F<TextBox>(panel, "txtSetupListing");
+                listing.Text = "CH1:SCALE 2";
+                sim.Dispose();
+                Ui.Click(panel, failed);
+                using (var back = new Sim(port: sim.Port))
+                {
+                    listing.Text = "CH1:SCALE 2";
+                    Ui.Click(panel, next);
+                    Assert.Equal(next == "btnSendSetup" ? "CH1:SCALE 2" : back.Ask("SET?"), listing.Text);
+                    Assert.Equal(next == "btnSendSetup" ? "2" : "1", back.Ask("CH1:SCALE?"));
+                }
+            });
         }
 
         [Fact]
