@@ -10,8 +10,7 @@ using Xunit;
 namespace TekScopeUtility.Tests
 {
     /// <summary>
-    /// One test a job (J1-J12 of the design), started from the program's own controls against the
-    /// simulated scope.
+    /// One test a job, started from the program's own controls against the simulated scope.
     /// </summary>
     public class JobTests
     {
@@ -32,7 +31,7 @@ namespace TekScopeUtility.Tests
         [Theory]
         [InlineData("MDO3104", "True")]
         [InlineData("DPO4104", "False")]
-        public void J1_StartWithAddress_SelectsInstrument(string model, string digitalTab)
+        public void StartWithAddress_SelectsInstrument(string model, string digitalTab)
         {
             using (var sim = new Sim(model))
             {
@@ -43,7 +42,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J2_SelectInstrument_ScansRefreshesAndSelectsPickedRow()
+        public void SelectInstrument_ScansRefreshesAndSelectsPickedRow()
         {
             using (var dpo = new Sim("DPO4104"))
             using (var mdo = new Sim())
@@ -87,7 +86,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J3_HardCopy_FetchesShowsSavesAndCopies()
+        public void HardCopy_FetchesShowsSavesAndCopies()
         {
             string file = Path.Combine(Ui.TempDir(), "screen.png");
             using (var sim = new Sim())
@@ -112,7 +111,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J4_Waveform_GetsTickedSourcesAndSavesCsv()
+        public void Waveform_GetsTickedSourcesAndSavesCsv()
         {
             string file = Path.Combine(Ui.TempDir(), "analog.csv");
             using (var sim = new Sim())
@@ -142,7 +141,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J5_Digital_GetsDataRestartsAcquisitionAndSavesCsv()
+        public void Digital_GetsDataRestartsAcquisitionAndSavesCsv()
         {
             string file = Path.Combine(Ui.TempDir(), "digital.csv");
             using (var sim = new Sim())
@@ -168,7 +167,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J6_Measurements_GetsAndSavesCsv()
+        public void Measurements_GetsAndSavesCsv()
         {
             string file = Path.Combine(Ui.TempDir(), "meas.csv");
             using (var sim = new Sim())
@@ -193,7 +192,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J7_Setup_GetsSavesOpensAndSends()
+        public void Setup_GetsSavesOpensAndSends()
         {
             string file = Path.Combine(Ui.TempDir(), "scope.set");
             using (var sim = new Sim())
@@ -237,7 +236,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J8_DataLogger_LogsEachItemOnTriggerUntilStop()
+        public void DataLogger_LogsEachItemOnTriggerUntilStop()
         {
             string dir = Ui.TempDir();
             using (var sim = new Sim())
@@ -261,7 +260,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J9_Console_SendsCommandsAndReadsReplies()
+        public void Console_SendsCommandsAndReadsReplies()
         {
             using (var sim = new Sim())
                 Ui.Run(form =>
@@ -290,7 +289,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J10_Options_AreKeptAndReadByTheTabs()
+        public void Options_AreKeptAndReadByTheTabs()
         {
             string dir = Ui.TempDir();
             var settings = (System.Configuration.ApplicationSettingsBase)typeof(TekScopeUtilityForm).Assembly.GetType("TekScopeUtility.Properties.Settings").GetProperty("Default").GetValue(null);
@@ -339,7 +338,7 @@ namespace TekScopeUtility.Tests
         }
 
         [Fact]
-        public void J11_About_ShowsNameAndVersion()
+        public void About_ShowsNameAndVersion()
         {
             Ui.Run(form =>
             {
@@ -355,7 +354,7 @@ namespace TekScopeUtility.Tests
         }
     
         [Fact]
-        public void J12_Exit_AsksWhileLoggerRunsThenCloses()
+        public void Exit_AsksWhileLoggerRunsThenCloses()
         {
             using (var sim = new Sim())
                 Ui.Run(form =>
