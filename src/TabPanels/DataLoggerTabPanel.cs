@@ -61,7 +61,7 @@ namespace TekScopeUtility.TabPanels
         /// <summary>
         /// Setting the descriptors rebuilds the analog selector at once.
         /// </summary>
-        public System.Collections.Generic.List<Tektronix.Oscilloscope.AnalogDataSourceDescriptor> AnalogDataSources
+        public List<AnalogDataSourceDescriptor> AnalogDataSources
         {
             get
             {
@@ -323,7 +323,7 @@ namespace TekScopeUtility.TabPanels
                 _dataLogger.SaveHardCopy = ckbxSaveItemHardCopy.Checked;
                 // The combo index is cast straight to SaveFormat. Its items (BMP, PNG, JPEG) must
                 // stay in the same order as that enum.
-                _dataLogger.HardCopyFormat = (Tektronix.Oscilloscope.Data.HardCopy.SaveFormat)cmbxSaveItemHardCopyFormat.SelectedIndex;
+                _dataLogger.HardCopyFormat = (HardCopy.SaveFormat)cmbxSaveItemHardCopyFormat.SelectedIndex;
                 // Ink saver is applied only when its box is enabled, so a stale check on an
                 // unsupported scope is ignored.
                 _dataLogger.InkSaver = cbxSaveItemHardCopyInkSaver.Checked && cbxSaveItemHardCopyInkSaver.Enabled;
@@ -361,8 +361,8 @@ namespace TekScopeUtility.TabPanels
                 _dataLogger.StopAfterAcqLimit = ckbxStopConditionsLimitAcqs.Checked;
 
                 //Save File Options
-                _dataLogger.SaveLocation = (string)txtSaveLocation.Text.Clone();
-                _dataLogger.SaveBaseFilename = (string)txtBaseFilename.Text.Clone();
+                _dataLogger.SaveLocation = txtSaveLocation.Text;
+                _dataLogger.SaveBaseFilename = txtBaseFilename.Text;
                 _dataLogger.SaveIncludeDateTimeInFilename = ckbxDateTimeInFilename.Checked;
 
                 _dataLogger.DataLoggerArmed += _dataLogger_DataLoggerArmed;
@@ -694,7 +694,7 @@ namespace TekScopeUtility.TabPanels
             this.lblStopConditionDurationHours = new System.Windows.Forms.Label();
             this.lblStopConditionDurationSeconds = new System.Windows.Forms.Label();
             this.lblStopConditionDurationMinutes = new System.Windows.Forms.Label();
-            this.tabStopConditionDataTime = new System.Windows.Forms.TabPage();
+            this.tabStopConditionDateTime = new System.Windows.Forms.TabPage();
             this.dtpStopConditionDateTimeDateTime = new System.Windows.Forms.DateTimePicker();
             this.lblStopConditionDateTimeStopDateTime = new System.Windows.Forms.Label();
             this.cmbxStopConditionStopAfter = new System.Windows.Forms.ComboBox();
@@ -727,7 +727,7 @@ namespace TekScopeUtility.TabPanels
             ((System.ComponentModel.ISupportInitialize)(this.nudStopConditionDurationDays)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudStopConditionDurationMinutes)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudStopConditionDurationSeconds)).BeginInit();
-            this.tabStopConditionDataTime.SuspendLayout();
+            this.tabStopConditionDateTime.SuspendLayout();
             this.grpSaveFileOptions.SuspendLayout();
             this.tableLayoutPanel.SuspendLayout();
             this.SuspendLayout();
@@ -1141,7 +1141,7 @@ namespace TekScopeUtility.TabPanels
             // 
             this.ttbcStopConditionsStopAfter.Controls.Add(this.tabStopConditionNone);
             this.ttbcStopConditionsStopAfter.Controls.Add(this.tabStopConditionDuration);
-            this.ttbcStopConditionsStopAfter.Controls.Add(this.tabStopConditionDataTime);
+            this.ttbcStopConditionsStopAfter.Controls.Add(this.tabStopConditionDateTime);
             this.ttbcStopConditionsStopAfter.Location = new System.Drawing.Point(13, 56);
             this.ttbcStopConditionsStopAfter.Name = "ttbcStopConditionsStopAfter";
             this.ttbcStopConditionsStopAfter.SelectedIndex = 0;
@@ -1265,17 +1265,17 @@ namespace TekScopeUtility.TabPanels
             this.lblStopConditionDurationMinutes.TabIndex = 15;
             this.lblStopConditionDurationMinutes.Text = "Minutes";
             // 
-            // tabStopConditionDataTime
+            // tabStopConditionDateTime
             // 
-            this.tabStopConditionDataTime.Controls.Add(this.dtpStopConditionDateTimeDateTime);
-            this.tabStopConditionDataTime.Controls.Add(this.lblStopConditionDateTimeStopDateTime);
-            this.tabStopConditionDataTime.Location = new System.Drawing.Point(4, 22);
-            this.tabStopConditionDataTime.Name = "tabStopConditionDataTime";
-            this.tabStopConditionDataTime.Padding = new System.Windows.Forms.Padding(3);
-            this.tabStopConditionDataTime.Size = new System.Drawing.Size(217, 50);
-            this.tabStopConditionDataTime.TabIndex = 2;
-            this.tabStopConditionDataTime.Text = "DateTime";
-            this.tabStopConditionDataTime.UseVisualStyleBackColor = true;
+            this.tabStopConditionDateTime.Controls.Add(this.dtpStopConditionDateTimeDateTime);
+            this.tabStopConditionDateTime.Controls.Add(this.lblStopConditionDateTimeStopDateTime);
+            this.tabStopConditionDateTime.Location = new System.Drawing.Point(4, 22);
+            this.tabStopConditionDateTime.Name = "tabStopConditionDateTime";
+            this.tabStopConditionDateTime.Padding = new System.Windows.Forms.Padding(3);
+            this.tabStopConditionDateTime.Size = new System.Drawing.Size(217, 50);
+            this.tabStopConditionDateTime.TabIndex = 2;
+            this.tabStopConditionDateTime.Text = "DateTime";
+            this.tabStopConditionDateTime.UseVisualStyleBackColor = true;
             // 
             // dtpStopConditionDateTimeDateTime
             // 
@@ -1476,8 +1476,8 @@ namespace TekScopeUtility.TabPanels
             ((System.ComponentModel.ISupportInitialize)(this.nudStopConditionDurationDays)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudStopConditionDurationMinutes)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudStopConditionDurationSeconds)).EndInit();
-            this.tabStopConditionDataTime.ResumeLayout(false);
-            this.tabStopConditionDataTime.PerformLayout();
+            this.tabStopConditionDateTime.ResumeLayout(false);
+            this.tabStopConditionDateTime.PerformLayout();
             this.grpSaveFileOptions.ResumeLayout(false);
             this.grpSaveFileOptions.PerformLayout();
             this.tableLayoutPanel.ResumeLayout(false);
@@ -1530,7 +1530,7 @@ namespace TekScopeUtility.TabPanels
         private System.Windows.Forms.Label lblStopConditionDurationHours;
         private System.Windows.Forms.Label lblStopConditionDurationSeconds;
         private System.Windows.Forms.Label lblStopConditionDurationMinutes;
-        private System.Windows.Forms.TabPage tabStopConditionDataTime;
+        private System.Windows.Forms.TabPage tabStopConditionDateTime;
         private System.Windows.Forms.DateTimePicker dtpStopConditionDateTimeDateTime;
         private System.Windows.Forms.Label lblStopConditionDateTimeStopDateTime;
         private System.Windows.Forms.ComboBox cmbxStopConditionStopAfter;
