@@ -93,7 +93,7 @@ namespace TekScopeUtility.Forms
                 // For this error code the list is emptied and the bar hidden, and Refresh is enabled
                 // so that a later scan can find the instrument. Any other NativeVisaException is
                 // swallowed without a message.
-                if (ex.ErrorCode == -1073807343)
+                if (ex.ErrorCode == TekScopeUtilityForm.VisaErrorResourceNotFound)
                 {
                     dgvVISAResourceList.Rows.Clear();
                     txtVISAResourceAddress.Text = "";
@@ -268,7 +268,7 @@ namespace TekScopeUtility.Forms
             }
             catch (NativeVisaException ex)
             {
-                if (ex.ErrorCode == -1073807343)
+                if (ex.ErrorCode == TekScopeUtilityForm.VisaErrorResourceNotFound)
                 {
                     // No instruments found.
                     progressBar.Visible = false;
@@ -426,8 +426,7 @@ namespace TekScopeUtility.Forms
 
         private void txtVISAResourceAddress_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys mykey = e.KeyCode;
-            if (mykey == Keys.Return)
+            if (e.KeyCode == Keys.Return)
                 cmdOK_Click(sender, e);
         }
 

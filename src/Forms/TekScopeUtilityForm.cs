@@ -15,7 +15,7 @@ namespace TekScopeUtility.Forms
     public partial class TekScopeUtilityForm : Form
     {
         // VISA native error code VI_ERROR_RSRC_NFOUND
-        private const int VisaErrorResourceNotFound = -1073807343;
+        internal const int VisaErrorResourceNotFound = -1073807343;
 
         private InstrumentResource _instRsrc;
         private Options _frmOptions = null;
@@ -349,7 +349,7 @@ namespace TekScopeUtility.Forms
             _longOpProgressDialog.Hide();
 
             // de-register waveform data CSV event handler
-            csvWriter.WriteCsvProgressUpdate -= new EventHandler<Tektronix.Oscilloscope.Data.WriteCsvProgressEventArgs>(writeCsv_WriteCsvProgressUpdate);
+            csvWriter.WriteCsvProgressUpdate -= new EventHandler<WriteCsvProgressEventArgs>(writeCsv_WriteCsvProgressUpdate);
 
             this.Enabled = true;
             // Focus is returned to the main form because it was disabled while the progress dialog
