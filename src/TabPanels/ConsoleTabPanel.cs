@@ -171,13 +171,13 @@ namespace TekScopeUtility.TabPanels
             Cursor = Cursors.WaitCursor;
             // The untrimmed text is kept for echo and history. Only the trimmed form is sent to
             // the instrument.
-            string txtLastCommand = string.Copy(txtConsoleCommandLine.Text);
+            string lastCommand = txtConsoleCommandLine.Text;
             txtConsoleCommandLine.Text = "";
             
             try
             {
-                txtConsoleOutput.AppendText(txtLastCommand + "\r\n");
-                _consoleVi.FormattedIO.WriteLine(txtLastCommand.Trim());
+                txtConsoleOutput.AppendText(lastCommand + "\r\n");
+                _consoleVi.FormattedIO.WriteLine(lastCommand.Trim());
             
                 // Maintain scrolling list of commands and command current location when using the arrows to move.
                 switch (_consoleCmdHistory.Count)
@@ -186,7 +186,7 @@ namespace TekScopeUtility.TabPanels
                     // first entry goes in even if it is blank.
                     case 0:
                         {
-                            _consoleCmdHistory.AddLast(txtLastCommand);
+                            _consoleCmdHistory.AddLast(lastCommand);
                             break;
                         }
                     // When the list is full, the oldest entry is dropped before the check below.
@@ -201,16 +201,16 @@ namespace TekScopeUtility.TabPanels
 
                 // Skips blank commands and exact repeats of the newest entry. The comparison uses
                 // the untrimmed text, so entries differing only in spaces are kept separately.
-                if (_consoleCmdHistory.Last.Value != txtLastCommand && txtLastCommand.Trim() != "")
+                if (_consoleCmdHistory.Last.Value != lastCommand && lastCommand.Trim() != "")
                 {
-                    _consoleCmdHistory.AddLast(txtLastCommand);
+                    _consoleCmdHistory.AddLast(lastCommand);
                 }
 
                 // Resets history browsing, so the next Up key starts again from the newest entry.
                 _consoleCmdHistoryCurrentNode = null;
             
                 // Read from scope output buffer into console if question mark in command/query.
-                if (txtLastCommand.Contains("?"))
+                if (lastCommand.Contains("?"))
                 {
                     System.Threading.Thread.Sleep(100);
                     readToConsole();  
@@ -350,14 +350,13 @@ namespace TekScopeUtility.TabPanels
             // take two, so most replies fit without growing. Hex escapes take three or four
             // characters per byte.
             StringBuilder sb = new StringBuilder((int)nudConsoleBytesToRead.Value * 2);
-            sb.Clear();
             // Once a control byte other than LF or CR turns up, the rest of the buffer is taken to
             // be binary. Every later byte is then shown as " xHH", printable or not. For example,
             // bytes 41 00 42 display as "Ax00 x42".
-            bool rbFlag = false;
+            bool binaryData = false;
             foreach (byte b in consoleBuffer)
             {
-                if (rbFlag)
+                if (binaryData)
                 {
                     sb.Append(string.Format(" x{0:X2}",b));
                 }
@@ -377,7 +376,7 @@ namespace TekScopeUtility.TabPanels
                             break;
                         default:
                             sb.Append(string.Format("x{0:X2}",b));
-                            rbFlag = true;
+                            binaryData = true;
                             break;
                     }
                 }
