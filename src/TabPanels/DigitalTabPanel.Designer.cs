@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TekScopeUtility.Support;
-using System.Runtime.CompilerServices;
 
 namespace TekScopeUtility.TabPanels {
     public partial class DigitalTabPanel : TekScopeUtilityTabPanel {

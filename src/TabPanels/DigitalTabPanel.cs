@@ -7,7 +7,6 @@ using System.IO;
 using Tektronix.Oscilloscope;
 using Tektronix.Oscilloscope.Data;
 using TekScopeUtility.Support;
-using System.Runtime.CompilerServices;
 
 namespace TekScopeUtility.TabPanels {
     public partial class DigitalTabPanel : TekScopeUtilityTabPanel {

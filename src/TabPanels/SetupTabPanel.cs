@@ -85,7 +85,6 @@ namespace TekScopeUtility.TabPanels
                 TekScopeUtility.LongOpProgressDialog.ProgressOverallValue = 5;
 
                 InstRsrc.OpenScopeDriver();
-                TekScopeDriver scopeDriver = InstRsrc.ScopeDriver;
 
                 // The worker starts before the modal dialog opens. ShowDialog blocks until the
                 // completion handler hides the dialog.

@@ -109,7 +109,7 @@ namespace TekScopeUtility.TabPanels {
         {
             // The host form is looked up and instrument events are wired only at run time, not in
             // the designer, whose host form is not a TekScopeUtilityForm.
-            if (this.DesignMode != true)
+            if (!this.DesignMode)
             {
                 this.findMainFormReference();
                 InstRsrc.ResourceSelected += new EventHandler<EventArgs>(this.instRsrc_ResourceSelected);
